@@ -1311,6 +1311,9 @@ namespace MidaTo.Droid {
 			// aapt resource value: 0x7F0401BE
 			public const int secondary_text_disabled_material_light = 2131034558;
 			
+			// aapt resource value: 0x7F0401CD
+			public const int solritomaisgray = 2131034573;
+			
 			// aapt resource value: 0x7F0401BF
 			public const int switch_thumb_disabled_material_dark = 2131034559;
 			
@@ -1395,6 +1398,347 @@ namespace MidaTo.Droid {
 			
 			private Color() {
 			}
+		}
+		
+		public class Drawable {
+			// aapt resource value: 0x7F060000
+			public const int ic_about_blue = 2131099648;
+			
+			// aapt resource value: 0x7F060001
+			public const int ic_about_white = 2131099649;
+			
+			// aapt resource value: 0x7F060002
+			public const int ic_home_blue = 2131099650;
+			
+			// aapt resource value: 0x7F060003
+			public const int ic_home_white = 2131099651;
+			
+			// aapt resource value: 0x7F060004
+			public const int ic_unsubscribe_grey = 2131099652;
+			
+			// aapt resource value: 0x7F060005
+			public const int ic_unsubscribe_lightgrey = 2131099653;
+			
+			// aapt resource value: 0x7F060006
+			public const int midaTo_horizontal_no_margins_lightgrey = 2131099654;
+			
+			// aapt resource value: 0x7F060007
+			public const int notify_logo = 2131099655;
+			
+			static Drawable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable() {
+			}
+		}
+		
+		public class Id {
+			// aapt resource value: 0x7F080000
+			public const int btEntrar = 2131230720;
+			
+			// aapt resource value: 0x7F080001
+			public const int btLogin = 2131230721;
+			
+			// aapt resource value: 0x7F080002
+			public const int etSenha = 2131230722;
+			
+			// aapt resource value: 0x7F080003
+			public const int etUsuario = 2131230723;
+			
+			// aapt resource value: 0x7F080004
+			public const int fingerprint_cancel = 2131230724;
+			
+			// aapt resource value: 0x7F080005
+			public const int fingerprint_ok = 2131230725;
+			
+			// aapt resource value: 0x7F080006
+			public const int ivBackground = 2131230726;
+			
+			// aapt resource value: 0x7F080007
+			public const int lblVersion = 2131230727;
+			
+			// aapt resource value: 0x7F080008
+			public const int ltBotoes = 2131230728;
+			
+			// aapt resource value: 0x7F080009
+			public const int ltLoading = 2131230729;
+			
+			// aapt resource value: 0x7F08000A
+			public const int ltLogin = 2131230730;
+			
+			// aapt resource value: 0x7F08000B
+			public const int ltPrincipal = 2131230731;
+			
+			// aapt resource value: 0x7F08000C
+			public const int swDigital = 2131230732;
+			
+			// aapt resource value: 0x7F08000D
+			public const int toolbar = 2131230733;
+			
+			// aapt resource value: 0x7F08000E
+			public const int tvBemVindo = 2131230734;
+			
+			// aapt resource value: 0x7F08000F
+			public const int wvContent = 2131230735;
+			
+			static Id() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Id() {
+			}
+		}
+		
+		public class Layout {
+			// aapt resource value: 0x7F0A0000
+			public const int DialogAboutLayout = 2131361792;
+			
+			// aapt resource value: 0x7F0A0001
+			public const int Login = 2131361793;
+			
+			// aapt resource value: 0x7F0A0002
+			public const int MainLayout = 2131361794;
+			
+			// aapt resource value: 0x7F0A0003
+			public const int SplashLayout = 2131361795;
+			
+			static Layout() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout() {
+			}
+		}
+		
+		public class Mipmap {
+			// aapt resource value: 0x7F0B0000
+			public const int ic_launcher = 2131427328;
+			
+			// aapt resource value: 0x7F0B0001
+			public const int solrito128 = 2131427329;
+			
+			static Mipmap() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap() {
+			}
+		}
+		
+		public class Raw {
+			// aapt resource value: 0x7F0C0000
+			public const int wallpaper = 2131492864;
+			
+			static Raw() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Raw() {
+			}
+		}
+		
+		public class String {
+			// aapt resource value: 0x7F0D0000
+			public const int app_name = 2131558400;
+			
+			// aapt resource value: 0x7F0D0001
+			public const int aviso_botao = 2131558401;
+			
+			// aapt resource value: 0x7F0D0002
+			public const int aviso_login = 2131558402;
+			
+			// aapt resource value: 0x7F0D0003
+			public const int aviso_permission_fingerprint = 2131558403;
+			
+			// aapt resource value: 0x7F0D0004
+			public const int aviso_subscribe = 2131558404;
+			
+			// aapt resource value: 0x7F0D0005
+			public const int cancel = 2131558405;
+			
+			// aapt resource value: 0x7F0D0006
+			public const int content_login = 2131558406;
+			
+			// aapt resource value: 0x7F0D0007
+			public const int downloadErrorPermission = 2131558407;
+			
+			// aapt resource value: 0x7F0D0008
+			public const int mnuAbout = 2131558408;
+			
+			// aapt resource value: 0x7F0D0009
+			public const int mnuUnsubscribe = 2131558409;
+			
+			// aapt resource value: 0x7F0D000A
+			public const int ok = 2131558410;
+			
+			// aapt resource value: 0x7F0D000B
+			public const int prompt_login = 2131558411;
+			
+			// aapt resource value: 0x7F0D000C
+			public const int prompt_login_fingerprint = 2131558412;
+			
+			// aapt resource value: 0x7F0D000D
+			public const int tvBemVindo = 2131558413;
+			
+			// aapt resource value: 0x7F0D000E
+			public const int unsubscribeAsyncTask = 2131558414;
+			
+			// aapt resource value: 0x7F0D000F
+			public const int wv_downloadCompleted = 2131558415;
+			
+			// aapt resource value: 0x7F0D0010
+			public const int wv_downloadCompleted_open = 2131558416;
+			
+			// aapt resource value: 0x7F0D0011
+			public const int wv_downloadStart = 2131558417;
+			
+			static String() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String() {
+			}
+		}
+		
+		public partial class Styleable {
+			public static int[] ActionBar;
+			
+			public static int[] ActionBarLayout;
+			
+			public static int[] ActionMenuItemView;
+			
+			public static int[] ActionMenuView;
+			
+			public static int[] ActionMode;
+			
+			public static int[] ActivityChooserView;
+			
+			public static int[] AlertDialog;
+			
+			public static int[] AppBarLayout;
+			
+			public static int[] AppBarLayoutStates;
+			
+			public static int[] AppBarLayout_Layout;
+			
+			public static int[] AppCompatImageView;
+			
+			public static int[] AppCompatSeekBar;
+			
+			public static int[] AppCompatTextHelper;
+			
+			public static int[] AppCompatTextView;
+			
+			public static int[] AppCompatTheme;
+			
+			public static int[] AVLoadingIndicatorView;
+			
+			public static int[] BezelImageView;
+			
+			public static int[] BottomNavigationView;
+			
+			public static int[] BottomSheetBehavior_Layout;
+			
+			public static int[] ButtonBarLayout;
+			
+			public static int[] CardView;
+			
+			public static int[] CollapsingToolbarLayout;
+			
+			public static int[] CollapsingToolbarLayout_Layout;
+			
+			public static int[] ColorStateListItem;
+			
+			public static int[] CompoundButton;
+			
+			public static int[] CoordinatorLayout;
+			
+			public static int[] CoordinatorLayout_Layout;
+			
+			public static int[] DesignTheme;
+			
+			public static int[] DrawerArrowToggle;
+			
+			public static int[] FloatingActionButton;
+			
+			public static int[] FloatingActionButton_Behavior_Layout;
+			
+			public static int[] FontFamily;
+			
+			public static int[] FontFamilyFont;
+			
+			public static int[] ForegroundLinearLayout;
+			
+			public static int[] Iconics;
+			
+			public static int[] IconicsImageView;
+			
+			public static int[] LinearLayoutCompat;
+			
+			public static int[] LinearLayoutCompat_Layout;
+			
+			public static int[] ListPopupWindow;
+			
+			public static int[] LoadingImageView;
+			
+			public static int[] MaterialDrawer;
+			
+			public static int[] MaterialProgressBar;
+			
+			public static int[] MDRootLayout;
+			
+			public static int[] MenuGroup;
+			
+			public static int[] MenuItem;
+			
+			public static int[] MenuView;
+			
+			public static int[] NavigationView;
+			
+			public static int[] PopupWindow;
+			
+			public static int[] PopupWindowBackgroundState;
+			
+			public static int[] RecycleListView;
+			
+			public static int[] RecyclerView;
+			
+			public static int[] ScrimInsetsFrameLayout;
+			
+			public static int[] ScrimInsetsView;
+			
+			public static int[] ScrollingViewBehavior_Layout;
+			
+			public static int[] SearchView;
+			
+			public static int[] SignInButton;
+			
+			public static int[] SnackbarLayout;
+			
+			public static int[] Spinner;
+			
+			public static int[] SwitchCompat;
+			
+			public static int[] TabItem;
+			
+			public static int[] TabLayout;
+			
+			public static int[] TextAppearance;
+			
+			public static int[] TextInputLayout;
+			
+			public static int[] Toolbar;
+			
+			public static int[] UniversalMediaController;
+			
+			public static int[] UniversalVideoView;
+			
+			public static int[] View;
+			
+			public static int[] ViewBackgroundHelper;
+			
+			public static int[] ViewStubCompat;
 		}
 	}
 }

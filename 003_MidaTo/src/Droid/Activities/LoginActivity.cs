@@ -15,7 +15,7 @@ using Android.Support.Design.Widget;
 using Plugin.Fingerprint;
 using Plugin.Fingerprint.Abstractions;
 using System.Globalization;
-using Solrito.Criptografia.Classes;
+using Solrito.Criptografia;
 using DSoft.Messaging;
 using MidaTo.Droid.Classes.Events;
 using MidaTo.Models;
