@@ -95,19 +95,25 @@ namespace Stubs
         {
             SynchronizationContext.SetSynchronizationContext(new MainThreadContext(this));
             foreach (var action in queue.GetConsumingEnumerable())
+                Guarded(action);
+        }
+
+        /// <summary>
+        /// Runs a piece of the app's work: what it throws is a crash, as on Android.
+        /// </summary>
+        void Guarded(Action action)
+        {
+            try
             {
-                try
-                {
-                    action();
-                }
-                catch (Exception ex)
-                {
-                    Crash(ex);
-                }
-                finally
-                {
-                    Interlocked.Decrement(ref busy);
-                }
+                action();
+            }
+            catch (Exception ex)
+            {
+                Crash(ex);
+            }
+            finally
+            {
+                Interlocked.Decrement(ref busy);
             }
         }
 
@@ -134,21 +140,7 @@ namespace Stubs
         {
             Interlocked.Increment(ref busy);
             Interlocked.Increment(ref generation);
-            Task.Run(() =>
-            {
-                try
-                {
-                    action();
-                }
-                catch (Exception ex)
-                {
-                    Crash(ex);
-                }
-                finally
-                {
-                    Interlocked.Decrement(ref busy);
-                }
-            });
+            Task.Run(() => Guarded(action));
         }
 
         void Crash(Exception ex)

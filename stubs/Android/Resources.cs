@@ -44,7 +44,8 @@ namespace Stubs
 
         public int Id(string kind, string name)
         {
-            return (int)resource.GetNestedType(kind).GetField(name).GetValue(null);
+            var field = resource.GetNestedType(kind).GetField(name) ?? throw new KeyNotFoundException("no " + kind.ToLowerInvariant() + " named " + name);
+            return (int)field.GetValue(null);
         }
 
         /// <summary>
