@@ -44,6 +44,7 @@ namespace Stubs
         readonly Assembly app;
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Thread main;
+        readonly SynchronizationContext workers;
         int busy;
         long generation;
         readonly List<string> events = new List<string>();
@@ -59,6 +60,7 @@ namespace Stubs
             Folder = Path.GetFullPath(folder);
             Resources = new ResourceTable(app);
             PushToken = "fcm-" + Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(Folder))).Substring(0, 16).ToLowerInvariant();
+            workers = new WorkerContext(this);
             main = new Thread(Loop) { IsBackground = true, Name = "main" };
             main.Start();
         }
@@ -121,8 +123,15 @@ namespace Stubs
         {
             Interlocked.Increment(ref busy);
             Interlocked.Increment(ref generation);
-            if (!queue.TryAdd(action))
+            try
+            {
+                queue.Add(action);
+            }
+            catch (InvalidOperationException)
+            {
+                // The device is off.
                 Interlocked.Decrement(ref busy);
+            }
         }
 
         /// <summary>
@@ -140,7 +149,13 @@ namespace Stubs
         {
             Interlocked.Increment(ref busy);
             Interlocked.Increment(ref generation);
-            Task.Run(() => Guarded(action));
+            Task.Run(() =>
+            {
+                // What an async void handler throws on a worker comes back here, as a crash.
+                SynchronizationContext.SetSynchronizationContext(workers);
+                Guarded(action);
+                SynchronizationContext.SetSynchronizationContext(null);
+            });
         }
 
         void Crash(Exception ex)
@@ -615,6 +630,21 @@ namespace Stubs
         {
             Run(() => Top?.Pause());
             queue.CompleteAdding();
+        }
+
+        class WorkerContext : SynchronizationContext
+        {
+            readonly Device device;
+
+            public WorkerContext(Device device)
+            {
+                this.device = device;
+            }
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                device.Background(() => callback(state));
+            }
         }
 
         class MainThreadContext : SynchronizationContext

@@ -66,8 +66,7 @@ namespace Stubs
                 {
                     return;
                 }
-                lock (listener)
-                    Handle(context);
+                Handle(context);
             }
         }
 
