@@ -616,7 +616,7 @@ namespace Stubs
                     default: return "unknown command: " + words[0] + Environment.NewLine;
                 }
             }
-            catch (Exception ex) when (ex is InvalidOperationException || ex is IndexOutOfRangeException || ex is FormatException || ex is KeyNotFoundException)
+            catch (Exception ex)
             {
                 return "error: " + ex.Message + Environment.NewLine + Screen();
             }
