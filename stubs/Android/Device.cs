@@ -60,7 +60,7 @@ namespace Stubs
             Folder = Path.GetFullPath(folder);
             Resources = new ResourceTable(app);
             PushToken = "fcm-" + Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(Folder))).Substring(0, 16).ToLowerInvariant();
-            workers = new WorkerContext(this);
+            workers = new PostingContext(Background);
             main = new Thread(Loop) { IsBackground = true, Name = "main" };
             main.Start();
         }
@@ -95,7 +95,7 @@ namespace Stubs
 
         void Loop()
         {
-            SynchronizationContext.SetSynchronizationContext(new MainThreadContext(this));
+            SynchronizationContext.SetSynchronizationContext(new PostingContext(Post));
             foreach (var action in queue.GetConsumingEnumerable())
                 Guarded(action);
         }
@@ -632,33 +632,22 @@ namespace Stubs
             queue.CompleteAdding();
         }
 
-        class WorkerContext : SynchronizationContext
+        /// <summary>
+        /// Where an await comes back to: the main thread's queue, or a new piece of background
+        /// work.
+        /// </summary>
+        class PostingContext : SynchronizationContext
         {
-            readonly Device device;
+            readonly Action<Action> post;
 
-            public WorkerContext(Device device)
+            public PostingContext(Action<Action> post)
             {
-                this.device = device;
+                this.post = post;
             }
 
             public override void Post(SendOrPostCallback callback, object state)
             {
-                device.Background(() => callback(state));
-            }
-        }
-
-        class MainThreadContext : SynchronizationContext
-        {
-            readonly Device device;
-
-            public MainThreadContext(Device device)
-            {
-                this.device = device;
-            }
-
-            public override void Post(SendOrPostCallback callback, object state)
-            {
-                device.Post(() => callback(state));
+                post(() => callback(state));
             }
 
             public override SynchronizationContext CreateCopy()

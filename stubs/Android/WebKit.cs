@@ -70,11 +70,12 @@ namespace Android.Webkit
         void Fetch(string url, IDictionary<string, string> headers)
         {
             var device = Device.Current;
+            headers = headers ?? new Dictionary<string, string>();
             Url = url;
             device.Background(() =>
             {
                 var request = new HttpRequestMessage(HttpMethod.Get, url);
-                foreach (var header in headers ?? new Dictionary<string, string>())
+                foreach (var header in headers)
                     request.Headers.Add(header.Key, header.Value);
                 string status;
                 try
@@ -88,7 +89,7 @@ namespace Android.Webkit
                 }
                 device.Post(() =>
                 {
-                    device.Event("page " + url + " [" + string.Join(", ", (headers ?? new Dictionary<string, string>()).Select(h => h.Key + "=" + h.Value)) + "] " + status);
+                    device.Event("page " + url + " [" + string.Join(", ", headers.Select(h => h.Key + "=" + h.Value)) + "] " + status);
                     client?.OnPageFinished(this, url);
                 });
             });
