@@ -44,11 +44,12 @@ namespace MidaTo.Tests
         }
 
         [Fact]
-        public void Des3_GoesThroughAscii()
+        public void Des3_GivesBackAccentedText_AndReadsWhatItMadeBefore()
         {
             var des3 = CriptorFactory.doTipo(PadraoCriptografia.DES3);
 
-            Assert.Equal("n?o", des3.untransform(des3.transform("não")));
+            Assert.Equal("não", des3.untransform(des3.transform("não")));
+            Assert.Equal("abc", des3.untransform("cPDYPM8rk3Y="));
         }
 
         [Fact]

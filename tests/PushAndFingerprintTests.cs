@@ -136,6 +136,7 @@ namespace MidaTo.Tests
 
             Assert.True(Assert.Single(logins).fingerprint);
             Assert.Equal("MainActivity", Top);
+            Assert.Equal("senha123", new LoginData().GetFingerprintCredentials("maria").Password);
         }
 
         [Fact]

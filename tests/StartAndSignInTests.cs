@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Webkit;
@@ -30,6 +32,26 @@ namespace MidaTo.Tests
             Assert.True(Find<View>("ltBotoes").IsShown);
             Assert.False(Find<View>("ltLogin").IsShown);
             Assert.False(Find<View>("tvBemVindo").IsShown);
+        }
+
+        [Fact]
+        public void Start_LeftWhileTheSettingsLoad_LoadsThemOnReturn_AndOpensTheSignIn()
+        {
+            SynchronizationContext main = null;
+            Restart(device =>
+            {
+                device.Run(() => main = SynchronizationContext.Current);
+                Server.Request += line =>
+                {
+                    if (line == "GET /api/config 200")
+                        Interlocked.Exchange(ref main, null)?.Post(_ => device.Home(), null);
+                };
+            });
+            Assert.Equal("SplashActivity", Top);
+
+            Device.Open();
+            Assert.Equal("LoginActivity", Top);
+            Assert.Equal(3, Server.Requests.Count(r => r == "GET /api/config 200"));
         }
 
         [Fact]

@@ -198,10 +198,16 @@ namespace Stubs
         }
 
         /// <summary>
-        /// Runs the action on the main thread, then waits until the app is idle.
+        /// Runs the action on the main thread, then waits until the app is idle; on the main
+        /// thread itself, it runs at once.
         /// </summary>
         public void Run(Action action)
         {
+            if (Thread.CurrentThread == main)
+            {
+                action();
+                return;
+            }
             Post(action);
             Idle();
         }
@@ -381,6 +387,19 @@ namespace Stubs
         public void Back()
         {
             Run(() => Top?.OnBackPressed());
+        }
+
+        /// <summary>
+        /// The home button: the app goes to the background, its screen paused, until Open.
+        /// </summary>
+        public void Home()
+        {
+            Run(() => Top?.Pause());
+        }
+
+        public void Open()
+        {
+            Run(() => Top?.Resume());
         }
 
         /// <summary>
@@ -602,6 +621,8 @@ namespace Stubs
                     case "check": Check(words[1], words[2] == "on"); break;
                     case "leave": Leave(words[1]); break;
                     case "back": Back(); break;
+                    case "home": Home(); break;
+                    case "open": Open(); break;
                     case "menu": Menu(words.Length > 1 ? long.Parse(words[1]) : null); break;
                     case "link": Link(words[1]); break;
                     case "download": Download(words[1], words.ElementAtOrDefault(2), words.Length > 3 ? Rest(3) : null); break;

@@ -26,20 +26,22 @@ namespace Solrito.Criptografia.Criptors
 
         public string transform(string source)
         {
-            TripleDESCryptoServiceProvider encriptadorDES3 = createEncriptor();
-            byte[] fonte = System.Text.ASCIIEncoding.ASCII.GetBytes(source);
-            String cryptedSrc = Convert.ToBase64String(encriptadorDES3.CreateEncryptor().TransformFinalBlock(fonte, 0, fonte.Length));
+            using TripleDESCryptoServiceProvider encriptadorDES3 = createEncriptor();
+            using ICryptoTransform encryptor = encriptadorDES3.CreateEncryptor();
+            byte[] fonte = System.Text.Encoding.UTF8.GetBytes(source);
+            String cryptedSrc = Convert.ToBase64String(encryptor.TransformFinalBlock(fonte, 0, fonte.Length));
             return (cryptedSrc);
         }
 
         public string untransform(string source)
         {
-            TripleDESCryptoServiceProvider desencriptadorDES3 = new TripleDESCryptoServiceProvider();
+            using TripleDESCryptoServiceProvider desencriptadorDES3 = new TripleDESCryptoServiceProvider();
             UTF8Encoding encoder = new UTF8Encoding();
             desencriptadorDES3.Key = encoder.GetBytes(CHAVE);
             desencriptadorDES3.Mode = CipherMode.ECB;
             byte[] fonte = Convert.FromBase64String(source);
-            String cryptedSrc = System.Text.ASCIIEncoding.ASCII.GetString(desencriptadorDES3.CreateDecryptor().TransformFinalBlock(fonte, 0, fonte.Length));
+            using ICryptoTransform decryptor = desencriptadorDES3.CreateDecryptor();
+            String cryptedSrc = System.Text.Encoding.UTF8.GetString(decryptor.TransformFinalBlock(fonte, 0, fonte.Length));
             return cryptedSrc;
         }
 

@@ -206,7 +206,7 @@ namespace MidaTo.Droid.Activities
                     if (result.Authenticated)
                         new LoginData().InsertFingerprintCredentials(loginEvnt.token.DadosUsuario.Username, loginEvnt.token.DadosUsuario.Password);
                 }
-                else
+                else if (!loginEvnt.fingerprint)
                 {
                     new LoginData().RemoveFingerprintCredentials(loginEvnt.token.DadosUsuario.Username);
                 }
@@ -260,8 +260,8 @@ namespace MidaTo.Droid.Activities
                     if (result.Authenticated)
                     {
                         StartActivity(new Intent(this, typeof(MainActivity)));
+                        Finish();
                     }
-                    Finish();
                 }
                 else
                 {

@@ -40,6 +40,10 @@ namespace MidaTo.Droid.Activities
                 EventAction = configEvntAction
             };
             MessageBus.Default.Register(configEvntHandler);
+
+            // The configuration result arrives through the message bus as CONFIG_EVENT, handled by
+            // configEvntAction. The task starts on each resume, as a result posted while paused is lost.
+            new ConfigAsyncTask(this).Execute();
         }
 
         protected override void OnPause()
@@ -53,10 +57,6 @@ namespace MidaTo.Droid.Activities
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.SplashLayout);
-
-            // The configuration result arrives through the message bus as CONFIG_EVENT, handled by
-            // configEvntAction.
-            new ConfigAsyncTask(this).Execute();
         }
 
         public async void configEvntAction(object sender, MessageBusEvent evnt)
