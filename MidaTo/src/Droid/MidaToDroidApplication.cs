@@ -39,7 +39,7 @@ namespace MidaTo.Droid {
 
             // Notification channels exist only from API 26. There, notifications without a channel
             // are not shown.
-            if( (int)Build.VERSION.SdkInt >= 26 ) {
+            if( Build.VERSION.SdkInt >= BuildVersionCodes.O ) {
 
                 NotificationManager notificationManager = (NotificationManager)GetSystemService( Context.NotificationService );
 

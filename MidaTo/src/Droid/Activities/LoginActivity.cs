@@ -31,6 +31,7 @@ using Android.Support.V4.Content;
 using Android.Support.V7.App;
 using Mikepenz.Iconics;
 using Mikepenz.Iconics.View;
+using static MidaTo.Droid.Classes.Utils.Constants;
 
 namespace MidaTo.Droid.Activities
 {
@@ -89,7 +90,7 @@ namespace MidaTo.Droid.Activities
             FingerprintManagerCompat FPmanager = FingerprintManagerCompat.From(this);
             swDigital.Enabled = FPmanager.IsHardwareDetected && FPmanager.HasEnrolledFingerprints;
 
-            if ((int)Build.VERSION.SdkInt < 21)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
             {
                 btEntrar.SetTextColor(Color.White);
                 btEntrar.SetBackgroundColor(Color.Blue);
@@ -98,7 +99,7 @@ namespace MidaTo.Droid.Activities
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            if (requestCode == 900)
+            if (requestCode == REQUEST_FINGERPRINT_PERM)
             {
                 if (grantResults.Length == 1 && grantResults[0] == Permission.Granted)
                     return;
@@ -117,12 +118,12 @@ namespace MidaTo.Droid.Activities
             base.OnResume();
 
             loginEvntHandler = new MessageBusEventHandler(){
-                EventId = "1001",
+                EventId = LOGIN_EVENT,
                 EventAction = loginEvntAction
             };
 
             subscribeEvntHandler = new MessageBusEventHandler() {
-                EventId = "1003",
+                EventId = SUBSCRIBE_EVENT,
                 EventAction = subscribeEvntAction
             };
 
@@ -233,7 +234,7 @@ namespace MidaTo.Droid.Activities
             if (!e.IsChecked) return;
 
             if (ContextCompat.CheckSelfPermission(this, Manifest.Permission.UseFingerprint) != (int)Permission.Granted)
-                ActivityCompat.RequestPermissions(this, new String[] { Manifest.Permission.UseFingerprint }, 900);
+                ActivityCompat.RequestPermissions(this, new String[] { Manifest.Permission.UseFingerprint }, REQUEST_FINGERPRINT_PERM);
         }
 
         [InjectOnClick(Resource.Id.btEntrar)]

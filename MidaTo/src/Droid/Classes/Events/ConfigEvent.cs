@@ -1,5 +1,6 @@
 using DSoft.Messaging;
 using MidaTo.Models;
+using static MidaTo.Droid.Classes.Utils.Constants;
 
 namespace MidaTo.Droid.Classes.Events
 {
@@ -23,7 +24,7 @@ namespace MidaTo.Droid.Classes.Events
         /// </summary>
         public override string EventId
         {
-            get { return "1000"; }
+            get { return CONFIG_EVENT; }
         }
     }
 }

@@ -1,4 +1,5 @@
 using DSoft.Messaging;
+using static MidaTo.Droid.Classes.Utils.Constants;
 
 namespace MidaTo.Droid.Classes.Events
 {
@@ -20,7 +21,7 @@ namespace MidaTo.Droid.Classes.Events
 
         public override string EventId
         {
-            get { return "1002"; }
+            get { return DASHBOARD_EVENT; }
         }
     }
 }

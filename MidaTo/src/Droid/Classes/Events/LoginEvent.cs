@@ -1,5 +1,6 @@
 using DSoft.Messaging;
 using MidaTo.Models.ViewModels;
+using static MidaTo.Droid.Classes.Utils.Constants;
 
 namespace MidaTo.Droid.Classes.Events
 {
@@ -24,7 +25,7 @@ namespace MidaTo.Droid.Classes.Events
 
         public override string EventId
         {
-            get { return "1001"; }
+            get { return LOGIN_EVENT; }
         }
     }
 }

@@ -1,4 +1,5 @@
 using DSoft.Messaging;
+using static MidaTo.Droid.Classes.Utils.Constants;
 
 namespace MidaTo.Droid.Classes.Events
 {
@@ -18,7 +19,7 @@ namespace MidaTo.Droid.Classes.Events
 
         public override string EventId
         {
-            get { return "1004"; }
+            get { return UNSUBSCRIBE_EVENT; }
         }
     }
 }
