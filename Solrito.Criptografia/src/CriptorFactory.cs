@@ -9,8 +9,7 @@ namespace Solrito.Criptografia
     {
         public static ICriptor doTipo(PadraoCriptografia tipo)
         {
-            ICriptor c = criaDoTipo(tipo);
-            return c;
+            return criaDoTipo(tipo);
         }
 
         public static String convertTextFromTo(String text, PadraoCriptografia from, PadraoCriptografia to)
@@ -22,7 +21,7 @@ namespace Solrito.Criptografia
 
         private static ICriptor criaDoTipo(PadraoCriptografia tipo)
         {
-            ICriptor c = null as ICriptor;
+            ICriptor c = null;
             IList<ICriptor> algoritimos = obtemLista();
             for (int i = 0; i < algoritimos.Count && c == null; i++)
             {

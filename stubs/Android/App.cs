@@ -454,7 +454,6 @@ namespace Android.OS
 {
     public enum BuildVersionCodes
     {
-        Kitkat = 19,
         Lollipop = 21,
         O = 26,
         P = 28

@@ -14,7 +14,7 @@ namespace Solrito.Criptografia.Criptors
 
         private System.Text.Encoding _encoderTexto = System.Text.Encoding.UTF8;
 
-        private Rijndael _cripto = null as Rijndael;
+        private Rijndael _cripto = null;
 
         public AESCriptor(String chave, String vetorDeInicializacao)
         {

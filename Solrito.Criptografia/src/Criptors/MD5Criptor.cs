@@ -17,8 +17,7 @@ namespace Solrito.Criptografia.Criptors
         {
             MD5CryptoServiceProvider encriptadorMD5 = new MD5CryptoServiceProvider();
 
-            byte[] encriptada;
-            encriptada = encriptadorMD5.ComputeHash((new UTF8Encoding()).GetBytes(source));
+            byte[] encriptada = encriptadorMD5.ComputeHash((new UTF8Encoding()).GetBytes(source));
 
             return Convert.ToBase64String(encriptada);
         }

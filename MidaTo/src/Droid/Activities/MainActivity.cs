@@ -133,10 +133,7 @@ namespace MidaTo.Droid.Activities
             wvContent.Settings.LoadWithOverviewMode = true;
             wvContent.Settings.SetAppCacheEnabled(true);
             wvContent.Settings.SetAppCachePath(this.CacheDir.AbsolutePath);
-            if (Build.VERSION.SdkInt >= BuildVersionCodes.Kitkat)
-                wvContent.SetLayerType(Android.Views.LayerType.Software, null);
-            else
-                wvContent.SetLayerType(Android.Views.LayerType.Software, null);
+            wvContent.SetLayerType(Android.Views.LayerType.Software, null);
 
             wvContent.Download += WvContent_Download;
 
@@ -325,8 +322,7 @@ namespace MidaTo.Droid.Activities
                          {
                              // Saved as Downloads/<guessed name>. Headers, URL and MIME type feed
                              // URLUtil.GuessFileName.
-                             string filePath = System.IO.Path.Combine(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).AbsolutePath, URLUtil.GuessFileName(e.Url, e.ContentDisposition, e.Mimetype));
-                             return filePath;
+                             return System.IO.Path.Combine(Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).AbsolutePath, URLUtil.GuessFileName(e.Url, e.ContentDisposition, e.Mimetype));
                          });
 
                     var file = CrossDownloadManager.Current.CreateDownloadFile(e.Url);
@@ -334,7 +330,7 @@ namespace MidaTo.Droid.Activities
                     // transition shows the "open" snackbar.
                     file.PropertyChanged += new PropertyChangedEventHandler((sdr, evnt) =>
                     {
-                        if ((evnt as PropertyChangedEventArgs).PropertyName == "Status")
+                        if (evnt.PropertyName == "Status")
                         {
                             if ((sdr as IDownloadFile).Status == DownloadFileStatus.COMPLETED)
                             {
@@ -418,7 +414,7 @@ namespace MidaTo.Droid.Activities
                                         // a non-activity context path.
                                         intent.SetFlags(ActivityFlags.NewTask);
                                         StartActivity(Intent.CreateChooser(intent, "Abrir arquivo"));
-                                    })).SetActionTextColor((int)Android.Graphics.Color.White).Show();
+                                    })).SetActionTextColor(Android.Graphics.Color.White).Show();
                             }
 
                         }

@@ -28,9 +28,7 @@ namespace MidaTo.Droid.Classes.Tasks
                 weakContext.TryGetTarget(out context);
 
                 var dashboardService = new DashboardService();
-                var json = dashboardService.GetDashboard();
-
-                return json;
+                return dashboardService.GetDashboard();
             }
             catch (Exception ex)
             {

@@ -23,9 +23,9 @@ namespace MidaTo.Droid.Classes.Utils
             // The base view has to be inflated first, because the cancel and ok buttons are looked
             // up inside it.
             View view = base.OnCreateView(inflater, container, savedInstanceState);
-            ((TextView)view.FindViewById<Button>(Resource.Id.fingerprint_cancel)).Text = GetString(Resource.String.cancel);
-            ((TextView)view.FindViewById<Button>(Resource.Id.fingerprint_cancel)).SetTextColor(new Color(ContextCompat.GetColor(this.Context, Resource.Color.solritomaisgray)));
-            ((TextView)view.FindViewById<Button>(Resource.Id.fingerprint_ok)).SetTextColor(new Color(ContextCompat.GetColor(this.Context, Resource.Color.solritomaisgray)));
+            view.FindViewById<Button>(Resource.Id.fingerprint_cancel).Text = GetString(Resource.String.cancel);
+            view.FindViewById<Button>(Resource.Id.fingerprint_cancel).SetTextColor(new Color(ContextCompat.GetColor(this.Context, Resource.Color.solritomaisgray)));
+            view.FindViewById<Button>(Resource.Id.fingerprint_ok).SetTextColor(new Color(ContextCompat.GetColor(this.Context, Resource.Color.solritomaisgray)));
 
             return view;
         }

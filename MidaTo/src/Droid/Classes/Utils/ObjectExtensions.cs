@@ -37,8 +37,7 @@ namespace MidaTo.Droid.Classes.Utils
             if (object.Equals(value, default(TObject)) && (!typeof(TObject).IsValueType))
                 return null;
 
-            var holder = new JavaHolder(value);
-            return holder;
+            return new JavaHolder(value);
         }
     }
 }
