@@ -41,8 +41,8 @@ namespace Solrito.Criptografia.Criptors
             desencriptadorDES3.Mode = CipherMode.ECB;
             byte[] fonte = Convert.FromBase64String(source);
             using ICryptoTransform decryptor = desencriptadorDES3.CreateDecryptor();
-            String cryptedSrc = System.Text.Encoding.UTF8.GetString(decryptor.TransformFinalBlock(fonte, 0, fonte.Length));
-            return cryptedSrc;
+            String unCryptedSrc = System.Text.Encoding.UTF8.GetString(decryptor.TransformFinalBlock(fonte, 0, fonte.Length));
+            return unCryptedSrc;
         }
 
         #endregion

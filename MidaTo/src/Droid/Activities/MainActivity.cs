@@ -482,13 +482,13 @@ namespace MidaTo.Droid.Activities
             {
                 // Version text comes from the installed package, so it always matches the running
                 // build.
-                View view1 = LayoutInflater.Inflate(Resource.Layout.DialogAboutLayout, null);
-                var textView = view1.FindViewById<TextView>(Resource.Id.lblVersion);
+                View aboutView = LayoutInflater.Inflate(Resource.Layout.DialogAboutLayout, null);
+                var textView = aboutView.FindViewById<TextView>(Resource.Id.lblVersion);
                 textView.Text = "Versão: " + PackageManager.GetPackageInfo(PackageName, 0).VersionName;
                 (new MaterialDialog.Builder(this)
                     .Cancelable(false)
                     .Typeface("Roboto-Medium.ttf", "Roboto-Light.ttf")
-                    .CustomView(view1, true)
+                    .CustomView(aboutView, true)
                     .PositiveText(Resource.String.ok)
                     .Build()).Show();
                 return false;

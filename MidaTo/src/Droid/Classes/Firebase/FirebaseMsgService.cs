@@ -41,13 +41,13 @@ namespace MidaTo.Droid.Classes.Firebase
 
             // Tapping the notification opens SplashActivity. ClearTop removes any activities above
             // an existing instance of it.
-            Intent pendingIntent = new Intent(this, typeof(Activities.SplashActivity));
-            pendingIntent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTop);
+            Intent splashIntent = new Intent(this, typeof(Activities.SplashActivity));
+            splashIntent.SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTop);
 
             // The notification id doubles as the request code, so each id gets its own
             // PendingIntent. UpdateCurrent refreshes the extras when an id repeats.
             PendingIntent backIntent = Android.Support.V4.App.TaskStackBuilder.Create(this)
-                .AddNextIntent(pendingIntent)
+                .AddNextIntent(splashIntent)
                 .GetPendingIntent(Int32.Parse(data["notificationId"]), (int)PendingIntentFlags.UpdateCurrent);
 
             notificationBuilder.SetContentIntent(backIntent);

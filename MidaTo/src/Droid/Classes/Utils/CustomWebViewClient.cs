@@ -43,8 +43,8 @@ namespace MidaTo.Droid.Classes.Utils
         /// </summary>
         public override bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request)
         {
-            var teams = request.Url.ToString();
-            if (teams.StartsWith("http", StringComparison.OrdinalIgnoreCase) || teams.StartsWith("https", StringComparison.OrdinalIgnoreCase))
+            var url = request.Url.ToString();
+            if (url.StartsWith("http", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https", StringComparison.OrdinalIgnoreCase))
             {
                 context.RunOnUiThread(() =>
                 {
@@ -58,7 +58,7 @@ namespace MidaTo.Droid.Classes.Utils
             // still counts as handled.
             try
             {
-                Intent intent = Intent.ParseUri(teams, uriIntentScheme);
+                Intent intent = Intent.ParseUri(url, uriIntentScheme);
                 intent.AddCategory(Intent.CategoryBrowsable);
                 intent.SetComponent(null);
                 intent.SetSelector(null);
